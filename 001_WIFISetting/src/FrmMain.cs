@@ -571,7 +571,7 @@ namespace WIFISetting
                             ConfigHelper.WIFIIP = ConvertFuns.BytesToIP(msg.Hex.AsSpan().Slice(8, 4));
                             // The port is read big-endian: bytes 0x1F 0x90 give 0x1F*256 + 0x90 =
                             // 8080.
-                            ConfigHelper.WIFIPort = BitConverterYYT.BigEndian.ToUInt16(msg.Hex, 12);
+                            ConfigHelper.WIFIPort = BitConverterFENREREN.BigEndian.ToUInt16(msg.Hex, 12);
                             ConfigHelper.WIFISubnetMask = ConvertFuns.BytesToIP(msg.Hex.AsSpan().Slice(16, 4));
                             ConfigHelper.WIFIGateway = ConvertFuns.BytesToIP(msg.Hex.AsSpan().Slice(20, 4));
                             // Values are clamped to the list ranges before they become indices, so
@@ -669,7 +669,7 @@ namespace WIFISetting
                                 ConfigHelper.WIFIServerIP = ConvertFuns.TrimByte(msg.Hex.AsSpan().Slice(6, 24));
                                 selectServerIPMode.SelectedIndex = 2;
                             }
-                            ConfigHelper.WIFIServerPort = BitConverterYYT.BigEndian.ToUInt16(msg.Hex, 30);
+                            ConfigHelper.WIFIServerPort = BitConverterFENREREN.BigEndian.ToUInt16(msg.Hex, 30);
                             txtServerIP.Text = ConfigHelper.WIFIServerIP;
                             txtServerPort.Text = ConfigHelper.WIFIServerPort.ToString();
                             btnSetServer.Enabled = true;
