@@ -54,6 +54,10 @@ namespace ZensaTec
                 // GetString and GetAppSettings would keep returning the value read before the
                 // save.
                 System.Configuration.ConfigurationManager.RefreshSection("appSettings");//刷新名为 appSetting 的节（这行语句话略微重要）
+                // Mono's RefreshSection keeps its cached file (the field "cfg"); dropping it makes
+                // the next read load the saved file. The .NET Framework has no such field.
+                var configSystem = typeof(System.Configuration.ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static)?.GetValue(null);
+                configSystem?.GetType().GetField("cfg", BindingFlags.NonPublic | BindingFlags.Instance)?.SetValue(configSystem, null);
             }
             catch (System.Configuration.ConfigurationErrorsException ex)
             {
