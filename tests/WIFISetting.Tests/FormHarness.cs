@@ -96,13 +96,13 @@ public sealed class FormHarness : IDisposable
     public void Open()
     {
         Click("btnOpen");
-        Assert.True(WaitFor(() => Enabled("btnQueryWIFI")), "port not opened");
+        Assert.True(WaitFor(() => Enabled("btnQueryWIFI")), "port not opened; shown: " + string.Join(" | ", Messages));
     }
 
     public void QueryAll()
     {
         Click("btnQuery");
-        Assert.True(WaitFor(() => Enabled("btnSet")), "query all did not finish");
+        Assert.True(WaitFor(() => Enabled("btnSet")), "query all did not finish; shown: " + string.Join(" | ", Messages));
     }
 
     public void Dispose()
