@@ -27,6 +27,8 @@ public sealed class FormHarness : IDisposable
         ConfigHelper.SerialPortName = Link;
         ConfigHelper.SerialBaudRate = 115200;
         ConfigHelper.SerialIsBigCrc = false;
+        // The window starts with address box 1 and does not load the stored address.
+        ConfigHelper.DeviceAddress = 1;
         var shown = new ManualResetEventSlim();
         ui = new Thread(() =>
         {
@@ -37,12 +39,13 @@ public sealed class FormHarness : IDisposable
         ui.SetApartmentState(ApartmentState.STA);
         ui.Start();
         Assert.True(shown.Wait(30000), "window not shown");
-        new Thread(Record) { IsBackground = true }.Start();
+        // Notifications left open by an earlier window are not this window's.
+        var seen = Ui(() => new HashSet<Form>(Application.OpenForms.OfType<Form>()));
+        new Thread(() => Record(seen)) { IsBackground = true }.Start();
     }
 
-    private void Record()
+    private void Record(HashSet<Form> seen)
     {
-        var seen = new HashSet<Form>();
         while (recording)
         {
             try
@@ -102,7 +105,9 @@ public sealed class FormHarness : IDisposable
     public void QueryAll()
     {
         Click("btnQuery");
-        Assert.True(WaitFor(() => Enabled("btnSet")), "query all did not finish; shown: " + string.Join(" | ", Messages));
+        // The spinner's wait cursor stays until the chain ends.
+        Assert.True(WaitFor(() => Ui(() => Field<Control>("btnQuery").Cursor != Cursors.WaitCursor), 20000));
+        Assert.True(Enabled("btnSet") && !Field<bool>("mIsAutoQuery"), "query all did not finish; shown: " + string.Join(" | ", Messages));
     }
 
     public void Dispose()
