@@ -78,6 +78,8 @@ public sealed class FormHarness : IDisposable
 
     public string Text(string control) => Ui(() => Field<Control>(control).Text);
 
+    private string Shown => string.Join(" | ", Messages);
+
     public static bool WaitFor(Func<bool> condition, int millis = 10000)
     {
         var end = DateTime.Now.AddMilliseconds(millis);
@@ -93,13 +95,13 @@ public sealed class FormHarness : IDisposable
     public void ExpectMessage(params string[] parts)
     {
         Assert.True(WaitFor(() => Messages.Any(m => parts.All(m.Contains))),
-            $"no message with '{string.Join("', '", parts)}'; shown: {string.Join(" | ", Messages)}");
+            $"no message with '{string.Join("', '", parts)}'; shown: {Shown}");
     }
 
     public void Open()
     {
         Click("btnOpen");
-        Assert.True(WaitFor(() => Enabled("btnQueryWIFI")), "port not opened; shown: " + string.Join(" | ", Messages));
+        Assert.True(WaitFor(() => Enabled("btnQueryWIFI")), "port not opened; shown: " + Shown);
     }
 
     public void QueryAll()
@@ -107,7 +109,7 @@ public sealed class FormHarness : IDisposable
         Click("btnQuery");
         // The spinner's wait cursor stays until the chain ends.
         Assert.True(WaitFor(() => Ui(() => Field<Control>("btnQuery").Cursor != Cursors.WaitCursor), 20000));
-        Assert.True(Enabled("btnSet") && !Field<bool>("mIsAutoQuery"), "query all did not finish; shown: " + string.Join(" | ", Messages));
+        Assert.True(Enabled("btnSet") && !Field<bool>("mIsAutoQuery"), "query all did not finish; shown: " + Shown);
     }
 
     public void Dispose()

@@ -8,8 +8,6 @@ using ZensaTec;
 /// <summary>The frame rules the window rests on: building requests, gathering replies, field checks.</summary>
 public class FrameTests
 {
-    private static readonly byte[] Empty = new byte[0];
-
     [Fact]
     public void FramesCarryAddressCodesLengthCrcInTheChosenOrderAndEnd()
     {
@@ -104,6 +102,6 @@ public class FrameTests
         Assert.False(ConvertFuns.IsDomain("127.0.0.1"));
         Assert.Equal("192.168.1.10", ConvertFuns.BytesToIP(new byte[] { 9, 192, 168, 1, 10 }.AsSpan(1)));
         Assert.Equal("ab", ConvertFuns.TrimByte(new byte[] { 0x61, 0x62, 0, 0xFF }));
-        Assert.Equal(string.Empty, ConvertFuns.TrimByte(Empty));
+        Assert.Equal(string.Empty, ConvertFuns.TrimByte(new byte[0]));
     }
 }

@@ -11,19 +11,18 @@ using ZensaTec.SM2;
 /// <summary>The shared library's jobs through its public calls.</summary>
 public class LibraryTests
 {
-    private static readonly byte[] Check = Encoding.ASCII.GetBytes("123456789");
-
     [Fact]
     public void Crc16IsModbusWithEitherByteOrder()
     {
-        Assert.Equal(0x4B37, CRCLSBFirst.Compute(Check));
-        Assert.Equal(new byte[] { 0x37, 0x4B }, CRCLSBFirst.ComputeBytes(Check));
-        Assert.Equal(new byte[] { 0x4B, 0x37 }, CRCLSBFirst.ComputeBytes(Check, false));
-        var framed = new byte[] { 0xAA }.Concat(Check).ToArray();
+        var check = Encoding.ASCII.GetBytes("123456789");
+        Assert.Equal(0x4B37, CRCLSBFirst.Compute(check));
+        Assert.Equal(new byte[] { 0x37, 0x4B }, CRCLSBFirst.ComputeBytes(check));
+        Assert.Equal(new byte[] { 0x4B, 0x37 }, CRCLSBFirst.ComputeBytes(check, false));
+        var framed = new byte[] { 0xAA }.Concat(check).ToArray();
         Assert.Equal(0x4B37, CRCLSBFirst.Compute(framed, 1, 9));
         Assert.Equal(new byte[] { 0x4B, 0x37 }, CRCLSBFirst.ComputeBytes(framed, 1, 9, false));
         Assert.Equal(0x4B37 ^ 0xFFFF, CRCLSBFirst.ComputeDirect(framed, 1, 9));
-        Assert.Equal(CRCLSBFirst.Compute(Check, true), CRCLSBFirst.ComputeDirect(Check));
+        Assert.Equal(CRCLSBFirst.Compute(check, true), CRCLSBFirst.ComputeDirect(check));
         Assert.Equal(0x4B37, CRCLSBFirst.CRC3A(framed, 1, 20));
     }
 
