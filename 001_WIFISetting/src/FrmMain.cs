@@ -737,12 +737,14 @@ namespace WIFISetting
                 }
                 else if (cmd == (byte)FC.UARTPAR)
                 {
+                    var title = mCmdTitle;
                     if (cmd2 == (byte)SFC.COM_ACCESSMETHOD)
                     {
 
                         // The next write starts before the status is checked, so a failed step
                         // still moves the chain on; the status only decides which message is
-                        // shown.
+                        // shown. That write replaces mCmdTitle, so the messages use the title
+                        // taken when this reply came in.
                         if (mIsAutoSet)
                         {
                             Task.Run(() =>
@@ -752,11 +754,11 @@ namespace WIFISetting
                         }
                         if (msg.Hex[5] != 0)
                         {
-                            ShowMessage(EventCode.Error, $"{mCmdTitle} {locales.MsgSetFail}!");
+                            ShowMessage(EventCode.Error, $"{title} {locales.MsgSetFail}!");
                         }
                         else
                         {
-                            ShowMessage(EventCode.Success, $"{mCmdTitle} {locales.MsgSetSuccess}");
+                            ShowMessage(EventCode.Success, $"{title} {locales.MsgSetSuccess}");
                         }
                     }
                     else if (cmd2 == (byte)SFC.COM_SSIDPSW)
@@ -770,11 +772,11 @@ namespace WIFISetting
                         }
                         if (msg.Hex[5] != 0)
                         {
-                            ShowMessage(EventCode.Error, $"{mCmdTitle} {locales.MsgSetFail}!");
+                            ShowMessage(EventCode.Error, $"{title} {locales.MsgSetFail}!");
                         }
                         else
                         {
-                            ShowMessage(EventCode.Success, $"{mCmdTitle} {locales.MsgSetSuccess}");
+                            ShowMessage(EventCode.Success, $"{title} {locales.MsgSetSuccess}");
                         }
                     }
                     else if (cmd2 == (byte)SFC.COM_SERVICE)
@@ -789,11 +791,11 @@ namespace WIFISetting
                         }
                         if (msg.Hex[5] != 0)
                         {
-                            ShowMessage(EventCode.Error, $"{mCmdTitle} {locales.MsgSetFail}!");
+                            ShowMessage(EventCode.Error, $"{title} {locales.MsgSetFail}!");
                         }
                         else
                         {
-                            ShowMessage(EventCode.Success, $"{mCmdTitle} {locales.MsgSetSuccess}");
+                            ShowMessage(EventCode.Success, $"{title} {locales.MsgSetSuccess}");
                         }
                     }
                     else if (cmd2 == (byte)SFC.COM_IMEI)
@@ -807,11 +809,11 @@ namespace WIFISetting
                         }
                         if (msg.Hex[5] != 0)
                         {
-                            ShowMessage(EventCode.Error, $"{mCmdTitle} {locales.MsgSetFail}!");
+                            ShowMessage(EventCode.Error, $"{title} {locales.MsgSetFail}!");
                         }
                         else
                         {
-                            ShowMessage(EventCode.Success, $"{mCmdTitle} {locales.MsgSetSuccess}");
+                            ShowMessage(EventCode.Success, $"{title} {locales.MsgSetSuccess}");
                         }
                     }
                     else if (cmd2 == (byte)SFC.COM_ISAUTO)
@@ -821,10 +823,10 @@ namespace WIFISetting
                         mIsAutoSet = false;
                         if (msg.Hex[5] != 0)
                         {
-                            ShowMessage(EventCode.Error, $"{mCmdTitle} {locales.MsgSetFail}!");
+                            ShowMessage(EventCode.Error, $"{title} {locales.MsgSetFail}!");
                             return;
                         }
-                        ShowMessage(EventCode.Success, $"{mCmdTitle} {locales.MsgSetSuccess}");
+                        ShowMessage(EventCode.Success, $"{title} {locales.MsgSetSuccess}");
                     }
                 }
                 // Only the function code is compared, not the sub-code, so any reply that shares

@@ -213,10 +213,9 @@ public class FrmMainTests
                 h.Field<Checkbox>("cbIsAutoUP").Checked = false;
             });
             h.Click("btnSet");
-            foreach (var step in new[] { locales.TipSetAll, locales.TipSetSSID, locales.TipSetTarget, locales.TipSetIMEI, locales.TipSetAutoReport })
-            {
-                h.ExpectMessage(step, locales.MsgSetSuccess);
-            }
+            h.ExpectMessage(locales.TipSetAutoReport, locales.MsgSetSuccess);
+            Assert.Equal(new[] { locales.TipSetAll, locales.TipSetSSID, locales.TipSetTarget, locales.TipSetIMEI, locales.TipSetAutoReport }.Select(step => $"{locales.MsgTitleInfo}: {step} {locales.MsgSetSuccess}"),
+                h.Messages.Where(m => m.Contains(locales.MsgSetSuccess)));
             Assert.False(h.Field<bool>("mIsAutoSet"));
             Assert.Equal(WifiDevice.Device.Text(20, "all-net"), h.Device.Blocks[0x61].Take(20));
             Assert.Equal(new byte[] { 0x1B, 0x58 }, h.Device.Blocks[0x62].Skip(25));
