@@ -737,14 +737,15 @@ namespace WIFISetting
                 }
                 else if (cmd == (byte)FC.UARTPAR)
                 {
+                    // The set chain's next write replaces mCmdTitle, so these messages use the
+                    // title taken when this reply came in.
                     var title = mCmdTitle;
                     if (cmd2 == (byte)SFC.COM_ACCESSMETHOD)
                     {
 
                         // The next write starts before the status is checked, so a failed step
                         // still moves the chain on; the status only decides which message is
-                        // shown. That write replaces mCmdTitle, so the messages use the title
-                        // taken when this reply came in.
+                        // shown.
                         if (mIsAutoSet)
                         {
                             Task.Run(() =>
