@@ -500,16 +500,19 @@ namespace WIFISetting
             Spin.open(this.btnClose, config =>
             {
                 SerialPortTools.Instance.Close();
-                //关闭按钮 变成置灰不可用
-                btnClose.Enabled = false;
-                //打开按钮变成 可用
-                btnOpen.Enabled = true;
-                //查询按钮变成置灰不可用
-                btnQuery.Enabled = false;
-                //设置按钮变成置灰不可用
-                btnSet.Enabled = false;
+                InvokeIfRequired(this.btnClose, () =>
+                {
+                    //关闭按钮 变成置灰不可用
+                    btnClose.Enabled = false;
+                    //打开按钮变成 可用
+                    btnOpen.Enabled = true;
+                    //查询按钮变成置灰不可用
+                    btnQuery.Enabled = false;
+                    //设置按钮变成置灰不可用
+                    btnSet.Enabled = false;
 
-                ButtonEnableChange(false);
+                    ButtonEnableChange(false);
+                });
                 isCheckTimeOut = false;
             });
         }

@@ -97,9 +97,9 @@ namespace ZensaTec
             {
                 return def;
             }
-            // TryParse writes its outcome into def, which is then returned; bool.TryParse ignores
-            // case, so "True" and "true" both read as true.
-            bool.TryParse(str, out def);
+            // A parsed value replaces def, which is then returned, so unparsable text keeps the
+            // default; bool.TryParse ignores case, so "True" and "true" both read as true.
+            if (bool.TryParse(str, out var val)) def = val;
             return def;
         }
 
@@ -116,9 +116,9 @@ namespace ZensaTec
             {
                 return def;
             }
-            // Follows the same pattern as GetBool: the out value from TryParse becomes the result,
-            // e.g. "42" returns 42.
-            int.TryParse(str, out def);
+            // Follows the same pattern as GetBool: a parsed value becomes the result, e.g. "42"
+            // returns 42.
+            if (int.TryParse(str, out var val)) def = val;
             return def;
         }
         public static long GetLong(string key, long def = 0)
@@ -128,7 +128,7 @@ namespace ZensaTec
             {
                 return def;
             }
-            long.TryParse(str, out def);
+            if (long.TryParse(str, out var val)) def = val;
             return def;
         }
         /// <summary>
@@ -147,7 +147,7 @@ namespace ZensaTec
             // Parses with the current culture. GetConfig<decimal> uses the invariant culture, so
             // the same text, such as "1.5", may read differently between the two on machines whose
             // decimal separator is a comma. GetDoublel behaves the same way.
-            decimal.TryParse(str, out def);
+            if (decimal.TryParse(str, out var val)) def = val;
             return def;
         }
         /// <summary>
@@ -163,7 +163,7 @@ namespace ZensaTec
             {
                 return def;
             }
-            double.TryParse(str, out def);
+            if (double.TryParse(str, out var val)) def = val;
             return def;
         }
         public static DateTime GetDateTime(string key, DateTime? def = null)

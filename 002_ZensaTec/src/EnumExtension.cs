@@ -27,11 +27,11 @@ namespace ZensaTec
                 // "A, B" or "7", so no field is found; the null chain then returns that same text.
                 FieldInfo field = value.GetType().GetField(value.ToString());
 
-                // Takes whichever matching attribute reflection returns first. A Def entry
-                // therefore counts as a match too, and may be picked even when an entry for the
-                // requested language also exists.
+                // An entry for the requested language is taken before a Def entry, whatever
+                // order reflection returns them in; Def is the fallback.
                 return field?.GetCustomAttributes(typeof(LocalizedDescriptionAttribute), false)
                     .Cast<LocalizedDescriptionAttribute>()
+                    .OrderBy(a => a.Language != language)
                     .FirstOrDefault(a => a.Language == language || a.Language == LocalizedLanguageEnum.Def)?.Description ?? value.ToString();
             }
             catch

@@ -1175,7 +1175,8 @@ namespace ZensaTec
                 }
                 else
                 {
-                    // 如果匹配失败，重置子数组索引
+                    // 如果匹配失败，回到这次部分匹配起点的下一个字节，重置子数组索引
+                    index -= Math.Max(subArrayIndex - 1, 0);
                     subArrayIndex = 0;
 
                     // 如果当前字节仍然匹配起始字节，重新开始匹配
@@ -1211,9 +1212,10 @@ namespace ZensaTec
             {
                 // 強制移動游標到目標位置並清除該行
                 Console.SetCursorPosition(col, row);
-                // Blanks the target line before writing, so leftovers from a longer earlier text
-                // do not remain visible.
-                Console.Write(new string(' ', Console.BufferWidth)); // 擦掉整行
+                // Blanks the target line from col to the row's last column but one before writing,
+                // so leftovers from a longer earlier text do not remain visible and the blanks
+                // neither wrap into the next row nor scroll the buffer on the last one.
+                Console.Write(new string(' ', Console.BufferWidth - col - 1)); // 擦掉整行
 
                 // 重新定位並寫入
                 Console.SetCursorPosition(col, row);
@@ -1340,13 +1342,11 @@ namespace ZensaTec
             return data - 946684800;
         }
         /// <summary>
-        /// Inverse of TickBy2000. The offset is subtracted again here, so a round trip through both
-        /// methods with offsetHour 8 shifts the value by 57600 seconds rather than returning the
-        /// starting count.
+        /// Inverse of TickBy2000: the offset that TickBy2000 subtracts is added back.
         /// </summary>
         public static long TickTo2000(long data, double offsetHour)
         {
-            return data - 946684800 - (offsetHour * 60 * 60).ToInt32();
+            return data - 946684800 + (offsetHour * 60 * 60).ToInt32();
         }
     }
 }

@@ -43,10 +43,19 @@ public class FrmMainTests
             Assert.False(h.Enabled("btnOpen"));
             Assert.True(h.Enabled("btnQuery"));
 
-            h.Click("btnClose");
-            Assert.True(FormHarness.WaitFor(() => h.Enabled("btnOpen")));
-            Assert.False(h.Enabled("btnQueryWIFI"));
-            Assert.False(h.Enabled("btnQuery"));
+            // The spinner's worker must hand the button changes to the window's thread.
+            System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = true;
+            try
+            {
+                h.Click("btnClose");
+                Assert.True(FormHarness.WaitFor(() => h.Enabled("btnOpen")));
+                Assert.False(h.Enabled("btnQueryWIFI"));
+                Assert.False(h.Enabled("btnQuery"));
+            }
+            finally
+            {
+                System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = false;
+            }
         }
     }
 

@@ -84,6 +84,10 @@ public class LibraryTests
         Assert.True(ConfigTools.GetBool("TestSetting"));
         Assert.True(ConfigTools.GetBool("NoSuchSetting", true));
         Assert.Equal(5, ConfigTools.GetInt("NoSuchSetting", 5));
+        var node = new AppSettingNode("TestSetting", "41");
+        Assert.Equal(string.Empty, node.Description);
+        node.Description = "answer";
+        Assert.Equal("answer", node.Description);
     }
 
     [Fact]
@@ -93,6 +97,8 @@ public class LibraryTests
         Assert.Equal("低报警", GasState.al.GetDescCH());
         Assert.Equal("default", LocalizedLanguageEnum.Def.GetDescEn());
         Assert.Equal("Tx", EnumMsgType.NetTx.GetDescEn());
+        Assert.Equal("ParamTx", EnumMsgType.QueryParam.GetDescEn());
+        Assert.Equal("参数查询", EnumMsgType.QueryParam.GetDescCH());
         Assert.Equal("7", ((GasState)7).GetLocalizedDescription());
 
         var en = EnumExtension.ToDictionary(typeof(GasState), LocalizedLanguageEnum.en);
@@ -130,6 +136,7 @@ public class LibraryTests
         Assert.Equal("custom", "gas".ToGasNameCus("custom"));
         Assert.Equal(2, new byte[] { 1, 2, 3, 4 }.ArrayIndexOf(0, 4, new byte[] { 2, 3 }));
         Assert.Equal(-1, new byte[] { 1, 2, 3, 4 }.ArrayIndexOf(0, 1, new byte[] { 2, 3 }));
+        Assert.Equal(3, new byte[] { 1, 1, 1, 2 }.ArrayIndexOf(0, 4, new byte[] { 1, 1, 2 }));
     }
 
     [Fact]
@@ -142,6 +149,7 @@ public class LibraryTests
         Assert.Equal(946684800 - 28800 + 10, UTC.TickBy2000(10, 8));
         Assert.Equal(new DateTime(1999, 12, 31, 16, 0, 0), UTC.DateBy2000(0, 8));
         Assert.Equal(10, UTC.TickTo2000(UTC.TickSecBy2000(10)));
+        Assert.Equal(10, UTC.TickTo2000(UTC.TickBy2000(10, 8), 8));
         Assert.InRange(UTC.Tick - UTC.TickUTC(DateTime.UtcNow), -1, 1);
     }
 
