@@ -44,6 +44,7 @@ public class FrmMainTests
             Assert.True(h.Enabled("btnQuery"));
 
             // The spinner's worker must hand the button changes to the window's thread.
+            var checkedBefore = System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls;
             System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = true;
             try
             {
@@ -54,7 +55,7 @@ public class FrmMainTests
             }
             finally
             {
-                System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = false;
+                System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = checkedBefore;
             }
         }
     }
