@@ -8,14 +8,10 @@
  * flag.
  */
 using AntdUI;
-using System.Buffers.Text;
-using System.IO.Ports;
 using WIFISetting.Model;
 using WIFISetting.SerialCom;
 using WIFISetting.Tools;
 using ZensaTec;
-using static System.Net.WebRequestMethods;
-using static WIFISetting.Tools.ConvertFuns;
 
 namespace WIFISetting
 {

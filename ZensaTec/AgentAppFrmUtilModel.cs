@@ -1,8 +1,6 @@
 /*
  * Defines notice window sizes, and notice kinds whose int values are opaque ARGB colours.
  */
-using System.Reflection.Emit;
-
 namespace ZensaTec
 {
     /// <summary>

@@ -2,8 +2,6 @@
  * Names four byte and bit order choices, Big, Little and two swap forms, with Little as the
  * default at 0.
  */
-using System.Runtime.CompilerServices;
-
 namespace ZensaTec
 {
 	public enum BitEndianType

@@ -8,17 +8,11 @@
  * instead of throwing. UTC converts between Unix seconds or milliseconds and second counts since
  * 2000-01-01.
  */
-using System.Data;
-using System.Net.NetworkInformation;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Text.RegularExpressions;
-using static System.Formats.Asn1.AsnWriter;
-using static System.Runtime.CompilerServices.RuntimeHelpers;
 using System.IO.Ports;
 using System.IO;
-using System.Text.Json;
-using System.Text.Json.Nodes;
 using System.Runtime.Versioning;
 
 namespace ZensaTec
