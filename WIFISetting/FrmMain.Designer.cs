@@ -31,16 +31,16 @@ namespace WIFISetting
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmMain));
-            bgSerial = new System.Windows.Forms.GroupBox();
+            gbSerial = new System.Windows.Forms.GroupBox();
             lbAddr = new AntdUI.Label();
             btnClose = new AntdUI.Button();
             btnOpen = new AntdUI.Button();
-            selectBandRate = new AntdUI.Select();
+            selectBaudRate = new AntdUI.Select();
             selectPort = new AntdUI.Select();
             txtAddress = new AntdUI.InputNumber();
             lbBaudRate = new AntdUI.Label();
             lbPort = new AntdUI.Label();
-            groupBox2 = new System.Windows.Forms.GroupBox();
+            gbParams = new System.Windows.Forms.GroupBox();
             gbLock = new System.Windows.Forms.GroupBox();
             btnQueryLock = new AntdUI.Button();
             cbIsLockParams = new AntdUI.Checkbox();
@@ -88,9 +88,9 @@ namespace WIFISetting
             btnQueryWIFI = new AntdUI.Button();
             btnSet = new AntdUI.Button();
             btnQuery = new AntdUI.Button();
-            checkbox1 = new Checkbox();
-            bgSerial.SuspendLayout();
-            groupBox2.SuspendLayout();
+            cbIsDebug = new Checkbox();
+            gbSerial.SuspendLayout();
+            gbParams.SuspendLayout();
             gbLock.SuspendLayout();
             gbAuto.SuspendLayout();
             gbDevice.SuspendLayout();
@@ -99,23 +99,23 @@ namespace WIFISetting
             gbAuth.SuspendLayout();
             SuspendLayout();
             // 
-            // bgSerial
+            // gbSerial
             // 
-            bgSerial.Controls.Add(lbAddr);
-            bgSerial.Controls.Add(btnClose);
-            bgSerial.Controls.Add(btnOpen);
-            bgSerial.Controls.Add(selectBandRate);
-            bgSerial.Controls.Add(selectPort);
-            bgSerial.Controls.Add(txtAddress);
-            bgSerial.Controls.Add(lbBaudRate);
-            bgSerial.Controls.Add(lbPort);
-            bgSerial.Dock = System.Windows.Forms.DockStyle.Top;
-            bgSerial.Location = new System.Drawing.Point(10, 45);
-            bgSerial.Name = "bgSerial";
-            bgSerial.Size = new System.Drawing.Size(987, 96);
-            bgSerial.TabIndex = 1;
-            bgSerial.TabStop = false;
-            bgSerial.Text = "串口参数";
+            gbSerial.Controls.Add(lbAddr);
+            gbSerial.Controls.Add(btnClose);
+            gbSerial.Controls.Add(btnOpen);
+            gbSerial.Controls.Add(selectBaudRate);
+            gbSerial.Controls.Add(selectPort);
+            gbSerial.Controls.Add(txtAddress);
+            gbSerial.Controls.Add(lbBaudRate);
+            gbSerial.Controls.Add(lbPort);
+            gbSerial.Dock = System.Windows.Forms.DockStyle.Top;
+            gbSerial.Location = new System.Drawing.Point(10, 45);
+            gbSerial.Name = "gbSerial";
+            gbSerial.Size = new System.Drawing.Size(987, 96);
+            gbSerial.TabIndex = 1;
+            gbSerial.TabStop = false;
+            gbSerial.Text = "串口参数";
             // 
             // lbAddr
             // 
@@ -149,18 +149,18 @@ namespace WIFISetting
             btnOpen.Type = TTypeMini.Primary;
             btnOpen.Click += btnOpen_Click;
             // 
-            // selectBandRate
+            // selectBaudRate
             // 
-            selectBandRate.DropDownArrow = true;
-            selectBandRate.Items.AddRange(new object[] { "4800", "9600", "19200", "38400", "57600", "115200", "128000", "256000" });
-            selectBandRate.List = true;
-            selectBandRate.ListAutoWidth = true;
-            selectBandRate.Location = new System.Drawing.Point(264, 18);
-            selectBandRate.MaxCount = 10;
-            selectBandRate.Name = "selectBandRate";
-            selectBandRate.Size = new System.Drawing.Size(96, 35);
-            selectBandRate.TabIndex = 36;
-            selectBandRate.Text = "115200";
+            selectBaudRate.DropDownArrow = true;
+            selectBaudRate.Items.AddRange(new object[] { "4800", "9600", "19200", "38400", "57600", "115200", "128000", "256000" });
+            selectBaudRate.List = true;
+            selectBaudRate.ListAutoWidth = true;
+            selectBaudRate.Location = new System.Drawing.Point(264, 18);
+            selectBaudRate.MaxCount = 10;
+            selectBaudRate.Name = "selectBaudRate";
+            selectBaudRate.Size = new System.Drawing.Size(96, 35);
+            selectBaudRate.TabIndex = 36;
+            selectBaudRate.Text = "115200";
             // 
             // selectPort
             // 
@@ -207,23 +207,23 @@ namespace WIFISetting
             lbPort.Text = "端口：";
             lbPort.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // groupBox2
+            // gbParams
             // 
-            groupBox2.Controls.Add(checkbox1);
-            groupBox2.Controls.Add(gbLock);
-            groupBox2.Controls.Add(gbAuto);
-            groupBox2.Controls.Add(gbDevice);
-            groupBox2.Controls.Add(gbService);
-            groupBox2.Controls.Add(gbClient);
-            groupBox2.Controls.Add(gbAuth);
-            groupBox2.Controls.Add(btnSet);
-            groupBox2.Controls.Add(btnQuery);
-            groupBox2.Dock = System.Windows.Forms.DockStyle.Fill;
-            groupBox2.Location = new System.Drawing.Point(10, 141);
-            groupBox2.Name = "groupBox2";
-            groupBox2.Size = new System.Drawing.Size(987, 649);
-            groupBox2.TabIndex = 2;
-            groupBox2.TabStop = false;
+            gbParams.Controls.Add(cbIsDebug);
+            gbParams.Controls.Add(gbLock);
+            gbParams.Controls.Add(gbAuto);
+            gbParams.Controls.Add(gbDevice);
+            gbParams.Controls.Add(gbService);
+            gbParams.Controls.Add(gbClient);
+            gbParams.Controls.Add(gbAuth);
+            gbParams.Controls.Add(btnSet);
+            gbParams.Controls.Add(btnQuery);
+            gbParams.Dock = System.Windows.Forms.DockStyle.Fill;
+            gbParams.Location = new System.Drawing.Point(10, 141);
+            gbParams.Name = "gbParams";
+            gbParams.Size = new System.Drawing.Size(987, 649);
+            gbParams.TabIndex = 2;
+            gbParams.TabStop = false;
             // 
             // gbLock
             // 
@@ -767,22 +767,22 @@ namespace WIFISetting
             btnQuery.Type = TTypeMini.Primary;
             btnQuery.Click += btnQuery_Click;
             // 
-            // checkbox1
+            // cbIsDebug
             // 
-            checkbox1.Location = new System.Drawing.Point(619, 601);
-            checkbox1.Name = "checkbox1";
-            checkbox1.Size = new System.Drawing.Size(151, 23);
-            checkbox1.TabIndex = 46;
-            checkbox1.Text = "IsDebug";
-            checkbox1.CheckedChanged += checkbox1_CheckedChanged;
+            cbIsDebug.Location = new System.Drawing.Point(619, 601);
+            cbIsDebug.Name = "cbIsDebug";
+            cbIsDebug.Size = new System.Drawing.Size(151, 23);
+            cbIsDebug.TabIndex = 46;
+            cbIsDebug.Text = "IsDebug";
+            cbIsDebug.CheckedChanged += cbIsDebug_CheckedChanged;
             // 
             // FrmMain
             // 
             AutoScaleDimensions = new System.Drawing.SizeF(7F, 17F);
             AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             ClientSize = new System.Drawing.Size(1007, 800);
-            Controls.Add(groupBox2);
-            Controls.Add(bgSerial);
+            Controls.Add(gbParams);
+            Controls.Add(gbSerial);
             ForeColor = System.Drawing.Color.Black;
             FrmTitle = "设备WIFI配置";
             Icon = (System.Drawing.Icon)resources.GetObject("$this.Icon");
@@ -795,10 +795,10 @@ namespace WIFISetting
             Text = "设备WIFI配置";
             FormClosing += FrmMain_FormClosing;
             Load += FrmMain_Load;
-            Controls.SetChildIndex(bgSerial, 0);
-            Controls.SetChildIndex(groupBox2, 0);
-            bgSerial.ResumeLayout(false);
-            groupBox2.ResumeLayout(false);
+            Controls.SetChildIndex(gbSerial, 0);
+            Controls.SetChildIndex(gbParams, 0);
+            gbSerial.ResumeLayout(false);
+            gbParams.ResumeLayout(false);
             gbLock.ResumeLayout(false);
             gbLock.PerformLayout();
             gbAuto.ResumeLayout(false);
@@ -812,14 +812,14 @@ namespace WIFISetting
 
         #endregion
 
-        private System.Windows.Forms.GroupBox bgSerial;
-        private Select selectBandRate;
+        private System.Windows.Forms.GroupBox gbSerial;
+        private Select selectBaudRate;
         private Select selectPort;
         private Label lbBaudRate;
         private Label lbPort;
         private Button btnClose;
         private Button btnOpen;
-        private System.Windows.Forms.GroupBox groupBox2;
+        private System.Windows.Forms.GroupBox gbParams;
         private Label lbWifiPsw;
         private Label lbWifiName;
         private Label lbModel;
@@ -869,6 +869,6 @@ namespace WIFISetting
         private Button btnQueryLock;
         private Label lbAddr;
         private InputNumber txtAddress;
-        private Checkbox checkbox1;
+        private Checkbox cbIsDebug;
     }
 }

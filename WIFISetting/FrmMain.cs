@@ -96,10 +96,10 @@ namespace WIFISetting
             // Example: ports COM3 and COM5 with COM5 saved gives FindIndex 1 and selects index 2;
             // a saved name no longer present gives -1 and lands on the placeholder.
             selectPort.SelectedIndex = comportList.FindIndex(p => p.ComName == ConfigHelper.SerialPortName) + 1;
-            var items = selectBandRate.Items.ToList<string>();
+            var items = selectBaudRate.Items.ToList<string>();
             // Looks the saved rate up in the fixed list; a rate not in the list gives -1, leaving
             // nothing selected.
-            selectBandRate.SelectedIndex = items.FindIndex(p => p == ConfigHelper.SerialBaudRate.ToString());
+            selectBaudRate.SelectedIndex = items.FindIndex(p => p == ConfigHelper.SerialBaudRate.ToString());
         }
 
         private void selectPort_SuffixClick(object sender, MouseEventArgs e)
@@ -109,11 +109,11 @@ namespace WIFISetting
 
         private void FrmMain_Load(object sender, EventArgs e)
         {
-            this.checkbox1.Checked = ZensaTec.ConfigTools.isDebugRx;
-            this.selectBandRate.Text = ConfigHelper.SerialBaudRate.ToString();
+            this.cbIsDebug.Checked = ConfigTools.isDebugRx;
+            this.selectBaudRate.Text = ConfigHelper.SerialBaudRate.ToString();
             // The handler is attached only after the saved rate is put in the box, so that
             // load-time assignment is not written back to the config.
-            selectBandRate.SelectedIndexChanged += ComBaudRateChanged;
+            selectBaudRate.SelectedIndexChanged += ComBaudRateChanged;
         }
 
 
@@ -139,30 +139,26 @@ namespace WIFISetting
             // chosen only once the new list is in place.
             selectAccessMode.Clear();
             selectAccessMode.Items.Clear();
-            var items = locales.itemsAccessMethod.Split(",");
-            selectAccessMode.Items.AddRange(items);
+            selectAccessMode.Items.AddRange(locales.itemsAccessMethod.Split(","));
             selectAccessMode.SelectedIndex = 0;
 
 
             selectRunMode.SelectedIndex = -1;
             selectRunMode.Clear();
             selectRunMode.Items.Clear();
-            var items1 = locales.itemRunType.Split(",");
-            selectRunMode.Items.AddRange(items1);
+            selectRunMode.Items.AddRange(locales.itemRunType.Split(","));
             selectRunMode.SelectedIndex = 0;
 
             selectIsDHCP.SelectedIndex = -1;
             selectIsDHCP.Clear();
             selectIsDHCP.Items.Clear();
-            var items2 = locales.itemsDHCP.Split(",");
-            selectIsDHCP.Items.AddRange(items2);
+            selectIsDHCP.Items.AddRange(locales.itemsDHCP.Split(","));
             selectIsDHCP.SelectedIndex = 0;
 
             selectServerIPMode.SelectedIndex = -1;
             selectServerIPMode.Clear();
             selectServerIPMode.Items.Clear();
-            var items3 = locales.itemsIPModel.Split(",");
-            selectServerIPMode.Items.AddRange(items3);
+            selectServerIPMode.Items.AddRange(locales.itemsIPModel.Split(","));
             selectServerIPMode.SelectedIndex = 0;
         }
 
@@ -175,7 +171,7 @@ namespace WIFISetting
             {
                 // int.Parse throws on text that is not a number; the exception is only logged and
                 // the stored rate stays as it was.
-                ConfigHelper.SerialBaudRate = int.Parse(selectBandRate.Text.Trim());
+                ConfigHelper.SerialBaudRate = int.Parse(selectBaudRate.Text.Trim());
             }
             catch (Exception ex)
             {
@@ -276,14 +272,14 @@ namespace WIFISetting
             {
                 // Runs after a successful open: text that does not parse falls back to 9600 in
                 // both the config and the box, so the stored rate is always a number.
-                if (int.TryParse(selectBandRate.Text.Trim(), out int result))
+                if (int.TryParse(selectBaudRate.Text.Trim(), out int result))
                 {
                     ConfigHelper.SerialBaudRate = result;
                 }
                 else
                 {
                     ConfigHelper.SerialBaudRate = 9600;
-                    selectBandRate.Text = "9600";
+                    selectBaudRate.Text = "9600";
                 }
             }
             catch (Exception ex)
@@ -335,7 +331,7 @@ namespace WIFISetting
             if (!isRx)
             {
                 isRx = true;
-                ShowMessage(EventCode.Error, $"{mCmdTitle} {locales.MstTimeOut}");
+                ShowMessage(EventCode.Error, $"{mCmdTitle} {locales.MsgTimeOut}");
             }
         }
 
@@ -356,7 +352,7 @@ namespace WIFISetting
             {
                 // EventDataReceived is registered as the receive callback here; all replies for
                 // this session arrive through it.
-                SerialPortTools.Instance.Open(selCom.ComName, selectBandRate.Text.ToInt(), EventDataReceived);
+                SerialPortTools.Instance.Open(selCom.ComName, selectBaudRate.Text.ToInt(), EventDataReceived);
                 if (SerialPortTools.Instance.isOpen)
                 {
                     ConfigHelper.SerialPortName = selCom.ComName;
@@ -445,8 +441,6 @@ namespace WIFISetting
 
         private void btnSet_Click(object sender, EventArgs e)
         {
-            var ssid = txtSSID.Text.Trim();
-            var psw = txtPsw.Text.Trim();
             // All four checks run before the spinner starts, and each copies its fields into
             // mWIFIdata. The first one that fails shows its message and stops the write. isServer
             // reads run mode and identifier again from the same controls, so those values agree.
@@ -1092,12 +1086,11 @@ namespace WIFISetting
             });
         }
 
-        private void checkbox1_CheckedChanged(object sender, BoolEventArgs e)
+        private void cbIsDebug_CheckedChanged(object sender, BoolEventArgs e)
         {
-            var isChecked = e.Value;
             // One checkbox drives both debug flags of the shared library.
-            ZensaTec.ConfigTools.isDebugRx = isChecked;
-            ZensaTec.ConfigTools.isDebug = isChecked;
+            ConfigTools.isDebugRx = e.Value;
+            ConfigTools.isDebug = e.Value;
         }
     }
 }

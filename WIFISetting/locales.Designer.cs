@@ -20,7 +20,7 @@ namespace WIFISetting
         internal static string itemsDHCP => ResourceManager.GetString("itemsDHCP", Culture);
         internal static string itemsIPModel => ResourceManager.GetString("itemsIPModel", Culture);
         internal static string MsgNotOpen => ResourceManager.GetString("MsgNotOpen", Culture);
-        internal static string MstTimeOut => ResourceManager.GetString("MstTimeOut", Culture);
+        internal static string MsgTimeOut => ResourceManager.GetString("MsgTimeOut", Culture);
         internal static string MsgNoSelectSP => ResourceManager.GetString("MsgNoSelectSP", Culture);
         internal static string MsgFailOpen => ResourceManager.GetString("MsgFailOpen", Culture);
         internal static string MsgErrAddr => ResourceManager.GetString("MsgErrAddr", Culture);

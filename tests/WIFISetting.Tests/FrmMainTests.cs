@@ -26,7 +26,7 @@ public class FrmMainTests
                 second.Stop();
             }
 
-            var baud = h.Field<Select>("selectBandRate");
+            var baud = h.Field<Select>("selectBaudRate");
             h.Ui(() => baud.SelectedIndex = baud.Items.ToList<string>().IndexOf("9600"));
             Assert.Equal(9600, ConfigHelper.SerialBaudRate);
         }
@@ -244,7 +244,7 @@ public class FrmMainTests
 
             h.Ui(() => h.Field<InputNumber>("txtAddress").Value = 9);
             h.Click("btnQueryIMEI");
-            h.ExpectMessage(locales.TipReadIMEI, locales.MstTimeOut);
+            h.ExpectMessage(locales.TipReadIMEI, locales.MsgTimeOut);
             h.Ui(() => h.Field<InputNumber>("txtAddress").Value = 1);
 
             h.Device.Refused.Add(0x62);
@@ -270,10 +270,10 @@ public class FrmMainTests
     {
         using (var h = new FormHarness())
         {
-            h.Ui(() => h.Field<Checkbox>("checkbox1").Checked = true);
+            h.Ui(() => h.Field<Checkbox>("cbIsDebug").Checked = true);
             Assert.True(ConfigTools.isDebug);
             Assert.True(ConfigTools.isDebugRx);
-            h.Ui(() => h.Field<Checkbox>("checkbox1").Checked = false);
+            h.Ui(() => h.Field<Checkbox>("cbIsDebug").Checked = false);
             Assert.False(ConfigTools.isDebug);
             Assert.False(ConfigTools.isDebugRx);
         }
