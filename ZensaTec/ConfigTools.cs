@@ -1614,7 +1614,7 @@ namespace ZensaTec
         {
             get
             {
-                string? path = null;
+                string path = null;
                 try
                 {
                     // The first choice is the directory of the running executable.

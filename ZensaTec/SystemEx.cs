@@ -1,6 +1,6 @@
 /*
  * Lists the machine's present serial ports and supplies extension helpers for text, numbers, byte
- * buffers, file names and timestamps. SerialPortStupAPI walks the COM-port device interfaces
+ * buffers, file names and timestamps. SerialPortSetupAPI walks the COM-port device interfaces
  * through SetupAPI, reads each port's name from the registry and its description from device
  * properties, and returns a name-to-description map. SystemEx.GetComPorts turns that map into a
  * list sorted by ComId, and falls back to SerialPort.GetPortNames if the SetupAPI path throws.
@@ -21,7 +21,7 @@ namespace ZensaTec
     /// Wraps the SetupAPI calls needed to list present COM ports. GetSerialPortsWithDetails is its
     /// only public entry point, and it owns and releases the device-information list handle.
     /// </summary>
-    public class SerialPortStupAPI
+    public class SerialPortSetupAPI
     {
         [DllImport("setupapi.dll", CharSet = CharSet.Unicode, SetLastError = true)]
         private static extern IntPtr SetupDiGetClassDevs(
@@ -252,7 +252,7 @@ namespace ZensaTec
         /// </summary>
         public static long GetTotalMilliseconds(this in DateTime dt)
         {
-            return (new DateTimeOffset(dt)).UtcDateTime.Ticks / 10000 - 62135596800000;
+            return (new DateTimeOffset(dt)).UtcDateTime.Ticks / TimeSpan.TicksPerMillisecond - 62135596800000;
         }
 
 
@@ -338,7 +338,7 @@ namespace ZensaTec
         {
             try
             {
-                return Convert.ToInt16(Math.Ceiling((double)douVal));
+                return Convert.ToInt16(Math.Ceiling(douVal));
             }
             catch
             {
@@ -350,7 +350,7 @@ namespace ZensaTec
         {
             try
             {
-                return Convert.ToUInt16(Math.Ceiling((double)douVal));
+                return Convert.ToUInt16(Math.Ceiling(douVal));
             }
             catch
             {
@@ -366,7 +366,7 @@ namespace ZensaTec
         {
             try
             {
-                return Convert.ToInt32(Math.Ceiling((double)douVal));
+                return Convert.ToInt32(Math.Ceiling(douVal));
             }
             catch
             {
@@ -378,7 +378,7 @@ namespace ZensaTec
         {
             try
             {
-                return Convert.ToInt64(Math.Ceiling((double)douVal));
+                return Convert.ToInt64(Math.Ceiling(douVal));
             }
             catch
             {
@@ -699,7 +699,7 @@ namespace ZensaTec
             {
                 return 0;
             }
-            return double.TryParse(str, out double result) ? result.ToUInt() : (uint)0;
+            return double.TryParse(str, out double result) ? result.ToUInt() : 0;
         }
 
         /// <summary>
@@ -707,7 +707,7 @@ namespace ZensaTec
         /// </summary>
         public static long ToLong(this string str)
         {
-            return long.TryParse(str, out long result) ? result : (long)0;
+            return long.TryParse(str, out long result) ? result : 0;
         }
 
         public static short ToInt16(this string str)
@@ -1246,7 +1246,7 @@ namespace ZensaTec
             var retList = new List<SerialPortBind>();
             try
             {
-                foreach (var port in SerialPortStupAPI.GetSerialPortsWithDetails())
+                foreach (var port in SerialPortSetupAPI.GetSerialPortsWithDetails())
                 {
                     var p = new SerialPortBind(port.Key, port.Value);
                     if (p.ComId >= 0)
