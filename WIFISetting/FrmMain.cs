@@ -396,7 +396,7 @@ namespace WIFISetting
             });
         }
 
-        private bool isUserSerial()
+        private bool isSerialReady()
         {
             // Shared precondition of every query and set button: port open and device address
             // within 1–255, the same range txtAddress allows.
@@ -419,7 +419,7 @@ namespace WIFISetting
             {
                 // Checked inside the spinner's action, so a failed check just ends the spin after
                 // its message.
-                if (!isUserSerial()) return;
+                if (!isSerialReady()) return;
                 mIsAutoQuery = true;
 
 
@@ -525,14 +525,14 @@ namespace WIFISetting
             if (msg.Code == EventCode.Rx)
             {
 
-                var cmd = msg.Hex[2];
-                var cmd2 = msg.Hex[3];
+                var fc = msg.Hex[2];
+                var sfc = msg.Hex[3];
 
                 // A function code with bit 7 set (0x80 or above) is an error answer: both chains
                 // stop and the pending wait is released at once instead of timing out.
-                if (BitTools.IsBitSet(cmd, 7))
+                if (BitTools.IsBitSet(fc, 7))
                 {
-                    ShowMessage(EventCode.Error, $"{mCmdTitle} {locales.MsgErrAnswer} {Convert.ToString(cmd, 16)}");
+                    ShowMessage(EventCode.Error, $"{mCmdTitle} {locales.MsgErrAnswer} {Convert.ToString(fc, 16)}");
                     mIsAutoQuery = false;
                     mIsAutoSet = false;
                     isRx = true;
@@ -541,9 +541,9 @@ namespace WIFISetting
                 // Replies under FC.COM carry query data at fixed offsets from byte 5; replies
                 // under FC.UARTPAR acknowledge a write with a status byte at offset 5, zero
                 // meaning success.
-                if (cmd == (byte)FC.COM)
+                if (fc == (byte)FC.COM)
                 {
-                    if (cmd2 == (byte)SFC.COM_SADDR)
+                    if (sfc == (byte)SFC.COM_SADDR)
                     {
                         InvokeIfRequired(txtAddress, () =>
                         {
@@ -551,7 +551,7 @@ namespace WIFISetting
                             txtAddress.Value = msg.Hex[1];
                         });
                     }
-                    else if (cmd2 == (byte)SFC.COM_ACCESSMETHOD)
+                    else if (sfc == (byte)SFC.COM_ACCESSMETHOD)
                     {
                         InvokeIfRequired(btnOpen, () =>
                         {
@@ -621,7 +621,7 @@ namespace WIFISetting
                             }
                         });
                     }
-                    else if (cmd2 == (byte)SFC.COM_SSIDPSW)
+                    else if (sfc == (byte)SFC.COM_SSIDPSW)
                     {
                         InvokeIfRequired(btnOpen, () =>
                         {
@@ -642,7 +642,7 @@ namespace WIFISetting
                             }
                         });
                     }
-                    else if (cmd2 == (byte)SFC.COM_SERVICE)
+                    else if (sfc == (byte)SFC.COM_SERVICE)
                     {
                         InvokeIfRequired(btnOpen, () =>
                         {
@@ -676,7 +676,7 @@ namespace WIFISetting
                             }
                         });
                     }
-                    else if (cmd2 == (byte)SFC.COM_IMEI)
+                    else if (sfc == (byte)SFC.COM_IMEI)
                     {
                         InvokeIfRequired(btnOpen, () =>
                         {
@@ -693,7 +693,7 @@ namespace WIFISetting
                             }
                         });
                     }
-                    else if (cmd2 == (byte)SFC.COM_ISAUTO)
+                    else if (sfc == (byte)SFC.COM_ISAUTO)
                     {
                         //{68 07 23 64 00 00 00 09 6b 16}
                         InvokeIfRequired(btnOpen, () =>
@@ -712,7 +712,7 @@ namespace WIFISetting
                             }
                         });
                     }
-                    else if (cmd2 == (byte)SFC.COM_ISLOCKED)
+                    else if (sfc == (byte)SFC.COM_ISLOCKED)
                     {
                         //{68 07 23 65 03 10 33 12 be 16}
 
@@ -728,12 +728,12 @@ namespace WIFISetting
                         });
                     }
                 }
-                else if (cmd == (byte)FC.UARTPAR)
+                else if (fc == (byte)FC.UARTPAR)
                 {
                     // The set chain's next write replaces mCmdTitle, so these messages use the
                     // title taken when this reply came in.
                     var title = mCmdTitle;
-                    if (cmd2 == (byte)SFC.COM_ACCESSMETHOD)
+                    if (sfc == (byte)SFC.COM_ACCESSMETHOD)
                     {
 
                         // The next write starts before the status is checked, so a failed step
@@ -755,7 +755,7 @@ namespace WIFISetting
                             ShowMessage(EventCode.Success, $"{title} {locales.MsgSetSuccess}");
                         }
                     }
-                    else if (cmd2 == (byte)SFC.COM_SSIDPSW)
+                    else if (sfc == (byte)SFC.COM_SSIDPSW)
                     {
                         if (mIsAutoSet)
                         {
@@ -773,7 +773,7 @@ namespace WIFISetting
                             ShowMessage(EventCode.Success, $"{title} {locales.MsgSetSuccess}");
                         }
                     }
-                    else if (cmd2 == (byte)SFC.COM_SERVICE)
+                    else if (sfc == (byte)SFC.COM_SERVICE)
                     {
 
                         if (mIsAutoSet)
@@ -792,7 +792,7 @@ namespace WIFISetting
                             ShowMessage(EventCode.Success, $"{title} {locales.MsgSetSuccess}");
                         }
                     }
-                    else if (cmd2 == (byte)SFC.COM_IMEI)
+                    else if (sfc == (byte)SFC.COM_IMEI)
                     {
                         if (mIsAutoSet)
                         {
@@ -810,7 +810,7 @@ namespace WIFISetting
                             ShowMessage(EventCode.Success, $"{title} {locales.MsgSetSuccess}");
                         }
                     }
-                    else if (cmd2 == (byte)SFC.COM_ISAUTO)
+                    else if (sfc == (byte)SFC.COM_ISAUTO)
                     {
                         // Last acknowledgement of the set chain: the flag is cleared first, so
                         // btnSet_Click's wait ends whether this step succeeded or failed.
@@ -825,7 +825,7 @@ namespace WIFISetting
                 }
                 // Only the function code is compared, not the sub-code, so any reply that shares
                 // the pending request's function code releases WaitRx.
-                if (mFc == cmd) isRx = true;
+                if (mFc == fc) isRx = true;
             }
         }
 
@@ -860,7 +860,7 @@ namespace WIFISetting
 
         private void txtAddress_ValueChanged(object sender, DecimalEventArgs e)
         {
-            // Stores the address that isUserSerial checks; the control holds it within 1–255.
+            // Stores the address that isSerialReady checks; the control holds it within 1–255.
             ConfigHelper.DeviceAddress = (int)e.Value;
         }
 
@@ -868,7 +868,7 @@ namespace WIFISetting
         {
             Spin.open(this.btnQueryWIFI, config =>
             {
-                if (!isUserSerial()) return;
+                if (!isSerialReady()) return;
                 // Clearing the flag keeps this reply from starting the rest of the query-all
                 // chain, even if an earlier chain left it set.
                 mIsAutoQuery = false;
@@ -880,7 +880,7 @@ namespace WIFISetting
         {
             Spin.open(this.btnQueryClient, config =>
             {
-                if (!isUserSerial()) return;
+                if (!isSerialReady()) return;
                 mIsAutoQuery = false;
                 SendToDevice(locales.TipReadLan, CmdTools.QueryWIFIClientinfo());
             });
@@ -890,7 +890,7 @@ namespace WIFISetting
         {
             Spin.open(this.btnQueryServer, config =>
             {
-                if (!isUserSerial()) return;
+                if (!isSerialReady()) return;
                 mIsAutoQuery = false;
                 SendToDevice(locales.TipReadTarget, CmdTools.QueryWIFIService());
             });
@@ -901,7 +901,7 @@ namespace WIFISetting
         {
             Spin.open(this.btnQueryIMEI, config =>
             {
-                if (!isUserSerial()) return;
+                if (!isSerialReady()) return;
                 mIsAutoQuery = false;
                 SendToDevice(locales.TipReadIMEI, CmdTools.QueryWIFIIMEI());
             });
@@ -911,7 +911,7 @@ namespace WIFISetting
         {
             Spin.open(this.btnQueryAuto, config =>
             {
-                if (!isUserSerial()) return;
+                if (!isSerialReady()) return;
                 mIsAutoQuery = false;
                 SendToDevice(locales.TipReadAutoReport, CmdTools.QueryWIFIIsAutoUp());
             });
@@ -921,7 +921,7 @@ namespace WIFISetting
         {
             Spin.open(this.btnQueryLock, config =>
             {
-                if (!isUserSerial()) return;
+                if (!isSerialReady()) return;
                 mIsAutoQuery = false;
                 SendToDevice(locales.TipReadIsLock, CmdTools.QueryWIFIIsLockParam());
             });
@@ -1036,7 +1036,7 @@ namespace WIFISetting
         {
             Spin.open(this.btnSetWIFI, config =>
             {
-                if (!isUserSerial() || !isSSID()) return;
+                if (!isSerialReady() || !isSSID()) return;
                 // Cleared so the acknowledgement does not continue the set-all chain.
                 mIsAutoSet = false;
                 SendToDevice(locales.TipSetSSID, CmdTools.SetWIFISSID(mWIFIdata));
@@ -1047,7 +1047,7 @@ namespace WIFISetting
         {
             Spin.open(this.btnSetClient, config =>
             {
-                if (!isUserSerial() || !isWIFIClient()) return;
+                if (!isSerialReady() || !isWIFIClient()) return;
                 mIsAutoSet = false;
                 SendToDevice(locales.TipSetLAN, CmdTools.SetWIFIClientMode(mWIFIdata));
 
@@ -1058,7 +1058,7 @@ namespace WIFISetting
         {
             Spin.open(this.btnSetServer, config =>
             {
-                if (!isUserSerial() || !isServer()) return;
+                if (!isSerialReady() || !isServer()) return;
                 mIsAutoSet = false;
                 SendToDevice(locales.TipSetTarget, CmdTools.SetWIFIServer(mWIFIdata));
             });
@@ -1068,7 +1068,7 @@ namespace WIFISetting
         {
             Spin.open(this.btnSetIMEI, config =>
             {
-                if (!isUserSerial() || !isIMEI()) return;
+                if (!isSerialReady() || !isIMEI()) return;
                 mIsAutoSet = false;
                 SendToDevice(locales.TipSetIMEI, CmdTools.SetIMEI(mWIFIdata));
             });
@@ -1078,7 +1078,7 @@ namespace WIFISetting
         {
             Spin.open(this.btnSetAuto, config =>
             {
-                if (!isUserSerial()) return;
+                if (!isSerialReady()) return;
                 // Only the checkbox is copied; no other field is checked for this write.
                 mWIFIdata.IsAutoUP = cbIsAutoUP.Checked;
                 mIsAutoSet = false;
